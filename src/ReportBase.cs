@@ -54,6 +54,43 @@ namespace BLL
             // loads report\Sales.grf from there.
             GRReport.LoadFromFile(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"report\" + FileName + ".grf");
         }
+        public object InitReport(GridppReport Report, IDataReader Dr, string FileName, Hashtable t)
+        {
+            this.Dr = Dr;
+            return InitReport(Report, FileName, t, FetchRecord);
+        }
+
+        public object InitReport(GridppReport Report, System.Data.DataTable Dt, string FileName, Hashtable t)
+        {
+            this.Dt = Dt;
+            return InitReport(Report, FileName, t, FetchRecordDataTable);
+        }
+
+        /// <summary>
+        /// Loads the template, keeps the table of values set on every record, and joins the fetch
+        /// handler given and BeforePostRecord to the report's events.
+        /// </summary>
+        private object InitReport(GridppReport Report, string FileName, Hashtable t, _IGridppReportEvents_FetchRecordEventHandler Fetch)
+        {
+            MainReport(Report, FileName);
+            this.t = t;
+            GRReport.FetchRecord += Fetch;
+            GRReport.BeforePostRecord += new _IGridppReportEvents_BeforePostRecordEventHandler(BeforePostRecord);
+            return GRReport;
+        }
+
+        /// <summary>
+        /// Queues the named sub-report with its reader and values; the engine fetches the
+        /// sub-reports in the order they are queued.
+        /// </summary>
+        public void SubReport(string Name, IDataReader Dr, Hashtable t)
+        {
+            subRpt oSubRpt = new subRpt(GRReport.ControlByName(Name).AsSubReport.Report, Dr, t);
+            array.Add(oSubRpt);
+            oSubRpt.Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(rpt_FetchRecord);
+            oSubRpt.Report.BeforePostRecord += new _IGridppReportEvents_BeforePostRecordEventHandler(rpt_BeforePostRecord);
+        }
+
         /// <summary>
         /// Relies on rpt_FetchRecord having run first: it sets _subRpt, which stays null until
         /// then.

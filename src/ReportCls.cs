@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using gregn6Lib;
 using Pub_Class;
+using SQLHelper;
 
 namespace BLL
 {
@@ -88,6 +89,17 @@ namespace BLL
         /// </summary>
         GridppReport Report = new GridppReport();
 
+        /// <summary>
+        /// Loads report\<FileName>.grf from the application base folder and joins the handlers: the
+        /// records come from Dt when it is set, else from the stored procedure.
+        /// </summary>
+        public ReportCls(string FileName)
+        {
+            Report.LoadFromFile(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"report\" + FileName + ".grf");
+            Report.FetchRecord += delegate { if (_Dt == null) ReportFetchRecord(); else ReportFetchRecordByDataTable(); };
+            Report.BeforePostRecord += ReportBeforePostRecord;
+        }
+
         
         #region ReportBeforePostRecord
         public void ReportBeforePostRecord()
@@ -104,7 +116,13 @@ namespace BLL
         #region ReportFetchRecord
         public void ReportFetchRecord()
         {
-
+            // The procedure runs as "exec spName @p0,@p1...", one parameter for each value.
+            string sSQL = "exec " + _spName;
+            for (int i = 0; i < _parameterValues.Length; i++)
+            {
+                sSQL += (i == 0 ? " @p" : ",@p") + i;
+            }
+            Utility.FillRecordToReport(Report, new ClsCN().RunProcReturn(sSQL, _spName, _parameterValues).Tables[0]);
         }
         #endregion
        

@@ -512,7 +512,7 @@ namespace BLL
                                                 + "HCloudUserName='" + SqlStr(txtHCloudUserName.Text.ToString()) + "'" +
                                                 ",HCloudUserPsd='" + SqlStr(txtHCloudUserPsd.Text.ToString()) + "'," +
                                                 "HUSEORGID=" + HOrgID
-                                                + "where Czybm='" + SqlStr(Czybm) + "'"
+                                                + " where Czybm='" + SqlStr(Czybm) + "'"
                            );
 
 
