@@ -21,7 +21,7 @@ namespace Tests
         [Fact]
         public void ExecAndNolockReachPostgreSql()
         {
-            Assert.Equal("AddNew", oCn.RunProcReturn("exec h_p_Sc_AssemblyBill_CPBarCode 'P003'", "t").Tables[0].Rows[0]["HBack"]);
+            Assert.Equal("装配成品", oCn.RunProcReturn("exec h_p_Sc_AssemblyBill_CPBarCode 'P003'", "t").Tables[0].Rows[0]["HCPMaterName"]);
             Assert.Equal("总部", oCn.RunProcReturn("select * from Xt_ORGANIZATIONS with(nolock) where HItemID=1", "t").Tables[0].Rows[0]["HName"]);
         }
     }
