@@ -90,13 +90,23 @@ namespace BLL
         GridppReport Report = new GridppReport();
 
         /// <summary>
-        /// Loads report\<FileName>.grf from the application base folder and joins the handlers: the
+        /// Loads report\FileName.grf from the application base folder and joins the handlers: the
         /// records come from Dt when it is set, else from the stored procedure.
         /// </summary>
         public ReportCls(string FileName)
         {
             Report.LoadFromFile(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"report\" + FileName + ".grf");
-            Report.FetchRecord += delegate { if (_Dt == null) ReportFetchRecord(); else ReportFetchRecordByDataTable(); };
+            Report.FetchRecord += delegate
+            {
+                if (_Dt == null)
+                {
+                    ReportFetchRecord();
+                }
+                else
+                {
+                    ReportFetchRecordByDataTable();
+                }
+            };
             Report.BeforePostRecord += ReportBeforePostRecord;
         }
 
