@@ -11,8 +11,8 @@ namespace DAL
     public class ClsBase_View
     {
         public ClsItem_Model omodel = new ClsItem_Model();
-        protected string ViewName;
-        protected ClsCN oCn = new ClsCN();
+        string ViewName;
+        ClsCN oCn = new ClsCN();
 
         public ClsBase_View(string sViewName)
         {
