@@ -62,11 +62,11 @@ namespace BLL
                                 sCPMaterID = ClsPub.isLong(Ds.Tables[0].Rows[0]["HCPMaterID"].ToString());
                                 sCPMaterName = ClsPub.isStrNull(Ds.Tables[0].Rows[0]["HCPMaterName"].ToString());
                                 // For a new bill, the ID and number come from the bill type rather
-                                // than from the procedure; any error text is written into sErrMsg,
-                                // yet true is still returned.
+                                // than from the procedure; when either can't be made, the error
+                                // text is written into sErrMsg and false is returned.
                                 sInterID = ClsPub.CreateBillID_Prod(HBillType, ref sErrMsg);
                                 sBillNo = ClsPub.CreateBillCode_Prod(HBillType, ref sErrMsg, true);
-                                return true;
+                                return sInterID != 0 && sBillNo != "";
                             }
                             else 
                             {

@@ -184,6 +184,11 @@ namespace BLL
                 cmdAllRight.PerformClick();
                 DataSet ods;
                 ods = oCn.RunProcReturn("select * from Xt_ORGANIZATIONS with(nolock) where HItemID=" + ClsPub.HOrgID , "Xt_ORGANIZATIONS", ref ClsPub.sExeReturnInfo);
+                if (ods == null)
+                {
+                    MessageBox.Show("显示失败！原因：" + ClsPub.sExeReturnInfo);
+                    return;
+                }
                 if (ods.Tables[0].Rows.Count != 0)
                 {
                     cmbHOrgID.Text = ClsPub.isStrNull(ods.Tables[0].Rows[0]["HName"]);

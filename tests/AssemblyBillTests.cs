@@ -19,12 +19,12 @@ namespace Tests
             oCn.RunProc("delete from Sc_AssemblyBillMain");
         }
 
-        bool ScanProduct(string sCode)
+        bool ScanProduct(string sCode, string sBillType = "Sc_AssemblyBill")
         {
             string sICMOBillNo = "", sCPBarCode = "", sCPMaterName = "";
             long lCPMaterID = 0;
             sErrMsg = "";
-            return oBill.Get_Assembly_CPBarCode(sCode, "Sc_AssemblyBill", ref sICMOBillNo, ref sCPBarCode, ref lCPMaterID, ref sCPMaterName, ref sBillNo, ref lInterID, ref sErrMsg);
+            return oBill.Get_Assembly_CPBarCode(sCode, sBillType, ref sICMOBillNo, ref sCPBarCode, ref lCPMaterID, ref sCPMaterName, ref sBillNo, ref lInterID, ref sErrMsg);
         }
 
         bool ScanPart(string sCode, string sProduct = "P001")
@@ -64,6 +64,8 @@ namespace Tests
             Assert.Contains(sBillNo, sErrMsg);
             Assert.False(ScanProduct("X999"));
             Assert.Equal("无效条码", sErrMsg);
+            Assert.False(ScanProduct("P003", "NoSuchType"));
+            Assert.Equal("单据类型不存在：NoSuchType", sErrMsg);
         }
 
         [Fact]
