@@ -123,8 +123,7 @@ namespace BLL
             {
                 foreach (DictionaryEntry d in t)
                 {
-                    IGridppReport g = (IGridppReport)GRReport;
-                    g.FieldByName(d.Key.ToString()).AsString = d.Value.ToString();
+                    GRReport.FieldByName(d.Key.ToString()).AsString = d.Value.ToString();
                 }
             }
         }

@@ -14,16 +14,11 @@ namespace gregn6Lib
     public delegate void _IGridppReportEvents_FetchRecordEventHandler();
     public delegate void _IGridppReportEvents_BeforePostRecordEventHandler();
 
-    public interface IGridppReport
-    {
-        GRField FieldByName(string Name);
-    }
-
     public class GridppReportClass : GridppReport
     {
     }
 
-    public class GridppReport : IGridppReport
+    public class GridppReport
     {
         List<GRField> fields = new List<GRField>();
         List<GRControl> controls = new List<GRControl>();
