@@ -6,7 +6,7 @@ using Model;
 namespace DAL
 {
     /// <summary>
-    /// 基础资料视图：按内码、组织、名称取一条记录到omodel（oModel同指此记录），或列出、选择
+    /// 基础资料视图：按内码、组织、名称取一条记录到omodel，或列出、选择
     /// </summary>
     public class ClsBase_View
     {
@@ -17,11 +17,6 @@ namespace DAL
         public ClsBase_View(string sViewName)
         {
             ViewName = sViewName;
-        }
-
-        public ClsItem_Model oModel
-        {
-            get { return omodel; }
         }
 
         /// <summary>

@@ -676,8 +676,8 @@ namespace BLL
             ClsIF_User_View oViewUser = new ClsIF_User_View();
             if (oViewUser.RefreshView())
             {
-                txtHK3UserID.Tag = ClsPub.isLong(oViewUser .oModel .HItemID);
-                txtHK3UserID.Text = ClsPub.isStrNull(oViewUser.oModel.HName);
+                txtHK3UserID.Tag = ClsPub.isLong(oViewUser .omodel .HItemID);
+                txtHK3UserID.Text = ClsPub.isStrNull(oViewUser.omodel.HName);
             }
             else
             {
