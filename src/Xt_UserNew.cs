@@ -82,8 +82,7 @@ namespace BLL
                 {
 
                     ClsCN uCn = new ClsCN();
-                    DataSet ds = new DataSet();
-                    ds = uCn.RunProcReturn("select GroupID,GroupName from  System_UserGroup order by GroupName", "System_UserGroup", ref ClsPub.sExeReturnInfo);
+                    DataSet ds = uCn.RunProcReturn("select GroupID,GroupName from  System_UserGroup order by GroupName", "System_UserGroup", ref ClsPub.sExeReturnInfo);
                     if (ds == null)
                     {
                         MessageBox.Show("显示失败！原因：" + ClsPub.sExeReturnInfo);
@@ -105,10 +104,8 @@ namespace BLL
                 try
                 {
                     ClsCN uCn = new ClsCN();
-                    DataSet dsNO = new DataSet();
-                    DataSet dsYes = new DataSet();
 
-                    dsNO = uCn.RunProcReturn("select GroupID,GroupName from  System_UserGroup where Groupid not IN (select Groupid  from  system_UserGroupInfo where userid='" + SqlStr(Czybm) + "')", "System_UserGroup", ref ClsPub.sExeReturnInfo);
+                    DataSet dsNO = uCn.RunProcReturn("select GroupID,GroupName from  System_UserGroup where Groupid not IN (select Groupid  from  system_UserGroupInfo where userid='" + SqlStr(Czybm) + "')", "System_UserGroup", ref ClsPub.sExeReturnInfo);
                     if (dsNO == null)
                     {
                         MessageBox.Show("显示失败！原因：" + ClsPub.sExeReturnInfo);
@@ -122,7 +119,7 @@ namespace BLL
                         }
                     }
 
-                    dsYes = uCn.RunProcReturn("select GroupID,GroupName from  System_UserGroup where Groupid IN (select Groupid  from   system_UserGroupInfo where userid='" + SqlStr(Czybm) + "')", "System_UserGroup", ref ClsPub.sExeReturnInfo);
+                    DataSet dsYes = uCn.RunProcReturn("select GroupID,GroupName from  System_UserGroup where Groupid IN (select Groupid  from   system_UserGroupInfo where userid='" + SqlStr(Czybm) + "')", "System_UserGroup", ref ClsPub.sExeReturnInfo);
                     if (dsYes == null)
                     {
                         MessageBox.Show("显示失败！原因：" + ClsPub.sExeReturnInfo);
@@ -214,7 +211,6 @@ namespace BLL
         /// </summary>
         private void ShowData(String sCzybm)
         {
-            DataSet oDataSet = new DataSet();
             ClsIF_User_View oViewIF_User = new ClsIF_User_View();
             ClsIF_Employee_View oViewIF_Employee = new ClsIF_Employee_View();
             ClsIF_ORGANIZATIONS_View oViewIF_ORGANIZATIONS = new ClsIF_ORGANIZATIONS_View();
@@ -224,7 +220,7 @@ namespace BLL
 
             try
             {
-                oDataSet = oCn.RunProcReturn("select Czybm,Czymc,Explain,HEmpID,HK3UserID,HCloudUserName,HCloudUserPsd,HKeeperID,HKeeper,HSecManagerID,HSecManager,HSellManID,HSellMan,HDeptID,HDept,HWhID,HWHName,HSCWHID,HSCWHName,HSupID,HSupName,HUSEORGID from Gy_Czygl where Czybm='" + SqlStr(sCzybm) + "'", "Gy_Czygl", ref ClsPub.sExeReturnInfo);
+                DataSet oDataSet = oCn.RunProcReturn("select Czybm,Czymc,Explain,HEmpID,HK3UserID,HCloudUserName,HCloudUserPsd,HKeeperID,HKeeper,HSecManagerID,HSecManager,HSellManID,HSellMan,HDeptID,HDept,HWhID,HWHName,HSCWHID,HSCWHName,HSupID,HSupName,HUSEORGID from Gy_Czygl where Czybm='" + SqlStr(sCzybm) + "'", "Gy_Czygl", ref ClsPub.sExeReturnInfo);
                 if (oDataSet == null)
                 {
                     MessageBox.Show("显示失败！原因：" + ClsPub.sExeReturnInfo);
@@ -440,7 +436,6 @@ namespace BLL
         private void cmdOK_Click(object sender, EventArgs e)
         {
             lblError.Text = "";
-            DataSet ds = new DataSet();
             if (!Sub_AllowSave())
             {
                  tabControl1.SelectedIndex = 0;
@@ -470,19 +465,19 @@ namespace BLL
                                     ",HUSEORGID" +
                                     ")" +
                              "values " +
-                             "('" + SqlStr(txtCzybm.Text.ToString()) + "','" + SqlStr(txtCzymc.Text.ToString()) + "'," +
-                             "'" + SqlStr(ClsPub.StrToPsd(txtCzymm.Text.ToString())) + "','" + SqlStr(txtExplain.Text.ToString()) + "',"
+                             "('" + SqlStr(txtCzybm.Text) + "','" + SqlStr(txtCzymc.Text) + "'," +
+                             "'" + SqlStr(ClsPub.StrToPsd(txtCzymm.Text)) + "','" + SqlStr(txtExplain.Text) + "',"
                              + ClsPub.isLong(txtHEmpID.Tag) + "," + ClsPub.isLong(txtHK3UserID.Tag) + ","
-                             + ClsPub.isLong(txtHKeeperID.Tag) + ",'" + SqlStr(txtHKeeperID.Text.ToString()) + "',"
-                             + ClsPub.isLong(txtHSecManagerID.Tag) + ",'" + SqlStr(txtHSecManagerID.Text.ToString()) + "',"
-                             + ClsPub.isLong(txtHSellManID.Tag) + ",'" + SqlStr(txtHSellManID.Text.ToString()) + "',"
-                             + ClsPub.isLong(txtHDeptID.Tag) + ",'" + SqlStr(txtHDeptID.Text.ToString()) + "',"
-                             + ClsPub.isLong(txtHWhID.Tag) + ",'" + SqlStr(txtHWhID.Text.ToString()) + "',"
-                             + ClsPub.isLong(txtHSupID.Tag) + ",'" + SqlStr(txtHSupID.Text.ToString()) + "',"
-                             + ClsPub.isLong(txtHSCWH.Tag) + ",'" + SqlStr(txtHSCWH.Text.ToString()) + "',"
-                             + "'" + SqlStr(txtHCloudUserName.Text.ToString()) + "','" + SqlStr(txtHCloudUserPsd.Text.ToString()) + "',"+HOrgID+")"
+                             + ClsPub.isLong(txtHKeeperID.Tag) + ",'" + SqlStr(txtHKeeperID.Text) + "',"
+                             + ClsPub.isLong(txtHSecManagerID.Tag) + ",'" + SqlStr(txtHSecManagerID.Text) + "',"
+                             + ClsPub.isLong(txtHSellManID.Tag) + ",'" + SqlStr(txtHSellManID.Text) + "',"
+                             + ClsPub.isLong(txtHDeptID.Tag) + ",'" + SqlStr(txtHDeptID.Text) + "',"
+                             + ClsPub.isLong(txtHWhID.Tag) + ",'" + SqlStr(txtHWhID.Text) + "',"
+                             + ClsPub.isLong(txtHSupID.Tag) + ",'" + SqlStr(txtHSupID.Text) + "',"
+                             + ClsPub.isLong(txtHSCWH.Tag) + ",'" + SqlStr(txtHSCWH.Text) + "',"
+                             + "'" + SqlStr(txtHCloudUserName.Text) + "','" + SqlStr(txtHCloudUserPsd.Text) + "',"+HOrgID+")"
                              );
-                ds = oCn.RunProcReturn("Select * from  Gy_Czygl where Czybm='" + SqlStr(txtCzybm.Text.ToString()) + "'", "Gy_Czygl");
+                DataSet ds = oCn.RunProcReturn("Select * from  Gy_Czygl where Czybm='" + SqlStr(txtCzybm.Text) + "'", "Gy_Czygl");
                 if (ds == null || ds.Tables[0].Rows.Count == 0)
                 {
                     MessageBox.Show("新增失败！", "提示");
@@ -490,11 +485,11 @@ namespace BLL
                 }
                 Czybm = ds.Tables[0].Rows[0]["Czybm"].ToString();
                 //先清空用户的系统权限
-                oCn.RunProc("delete from  System_UserGroupInfo where UserId='"+SqlStr(Czybm .ToString())+ "'");
+                oCn.RunProc("delete from  System_UserGroupInfo where UserId='"+SqlStr(Czybm)+ "'");
 
                 for (int i = 0; i <= LbYes.Items.Count - 1; i++)
                 {
-                    oCn.RunProc("insert into System_UserGroupInfo (GroupId,UserId) values (" + ClsPub.isLong(Get_Code(LbYes.Items[i].ToString())) + ",'" + SqlStr(Czybm.ToString()) + "')");  
+                    oCn.RunProc("insert into System_UserGroupInfo (GroupId,UserId) values (" + ClsPub.isLong(Get_Code(LbYes.Items[i].ToString())) + ",'" + SqlStr(Czybm) + "')");  
                 }
 
                 lblError.Text = "* 新增成功！";
@@ -504,18 +499,18 @@ namespace BLL
             }
             else
             {
-                oCn.RunProc("update Gy_Czygl set Czymc='" + SqlStr(txtCzymc.Text.ToString()) + "'," +
-                                                "Explain='" + SqlStr(txtExplain.Text.ToString()) + "',"
+                oCn.RunProc("update Gy_Czygl set Czymc='" + SqlStr(txtCzymc.Text) + "'," +
+                                                "Explain='" + SqlStr(txtExplain.Text) + "',"
                                                 + "HEmpID=" + ClsPub.isLong(txtHEmpID.Tag) + ",HK3UserID=" + ClsPub.isLong(txtHK3UserID.Tag) + ","
-                                                + "HKeeperID=" + ClsPub.isLong(txtHKeeperID.Tag) + ",HKeeper='" + SqlStr(txtHKeeperID.Text.ToString()) + "',"
-                                                + "HSecManagerID=" + ClsPub.isLong(txtHSecManagerID.Tag) + ",HSecManager='" + SqlStr(txtHSecManagerID.Text.ToString()) + "',"
-                                                + "HSellManID=" + ClsPub.isLong(txtHSellManID.Tag) + ",HSellMan='" + SqlStr(txtHSellManID.Text.ToString()) + "',"
-                                                + "HDeptID=" + ClsPub.isLong(txtHDeptID.Tag) + ",HDept='" + SqlStr(txtHDeptID.Text.ToString()) + "',"
-                                                + "HWhID=" + ClsPub.isLong(txtHWhID.Tag) + ",HWHName='" + SqlStr(txtHWhID.Text.ToString()) + "',"
-                                                + "HSCWHID=" + ClsPub.isLong(txtHSCWH.Tag) + ",HSCWHName='" + SqlStr(txtHSCWH.Text.ToString()) + "',"
-                                                + "HSupID=" + ClsPub.isLong(txtHSupID.Tag) + ",HSupName='" + SqlStr(txtHSupID.Text.ToString()) + "',"
-                                                + "HCloudUserName='" + SqlStr(txtHCloudUserName.Text.ToString()) + "'" +
-                                                ",HCloudUserPsd='" + SqlStr(txtHCloudUserPsd.Text.ToString()) + "'," +
+                                                + "HKeeperID=" + ClsPub.isLong(txtHKeeperID.Tag) + ",HKeeper='" + SqlStr(txtHKeeperID.Text) + "',"
+                                                + "HSecManagerID=" + ClsPub.isLong(txtHSecManagerID.Tag) + ",HSecManager='" + SqlStr(txtHSecManagerID.Text) + "',"
+                                                + "HSellManID=" + ClsPub.isLong(txtHSellManID.Tag) + ",HSellMan='" + SqlStr(txtHSellManID.Text) + "',"
+                                                + "HDeptID=" + ClsPub.isLong(txtHDeptID.Tag) + ",HDept='" + SqlStr(txtHDeptID.Text) + "',"
+                                                + "HWhID=" + ClsPub.isLong(txtHWhID.Tag) + ",HWHName='" + SqlStr(txtHWhID.Text) + "',"
+                                                + "HSCWHID=" + ClsPub.isLong(txtHSCWH.Tag) + ",HSCWHName='" + SqlStr(txtHSCWH.Text) + "',"
+                                                + "HSupID=" + ClsPub.isLong(txtHSupID.Tag) + ",HSupName='" + SqlStr(txtHSupID.Text) + "',"
+                                                + "HCloudUserName='" + SqlStr(txtHCloudUserName.Text) + "'" +
+                                                ",HCloudUserPsd='" + SqlStr(txtHCloudUserPsd.Text) + "'," +
                                                 "HUSEORGID=" + HOrgID
                                                 + " where Czybm='" + SqlStr(Czybm) + "'"
                            );
@@ -567,8 +562,8 @@ namespace BLL
             {
                 DataSet ods;
                 DataSet ods1;
-                ods = oCn.RunProcReturn("select * from  Gy_Czygl where Czybm='" + SqlStr(txtCzybm.Text.ToString()) + "'", "Gy_Czygl");
-                ods1 = oCn.RunProcReturn("select * from  Gy_Czygl where Czymc='" + SqlStr(txtCzymc.Text.ToString()) + "'", "Gy_Czygl");
+                ods = oCn.RunProcReturn("select * from  Gy_Czygl where Czybm='" + SqlStr(txtCzybm.Text) + "'", "Gy_Czygl");
+                ods1 = oCn.RunProcReturn("select * from  Gy_Czygl where Czymc='" + SqlStr(txtCzymc.Text) + "'", "Gy_Czygl");
                 if (ods.Tables[0].Rows.Count != 0)
                 {
                     lblError.Text = "* 编码重复！";
@@ -592,7 +587,7 @@ namespace BLL
         private String Get_Code(String sCode)
         {
             sCode = sCode.Trim();
-            char transChar = Convert.ToChar("-");  //转换的字符
+            char transChar = '-';  //转换的字符
             String[] resultCode = sCode.Split(transChar);
             if (resultCode.Length > 1)
             {
@@ -742,8 +737,7 @@ namespace BLL
                 return;
 
             }
-            String  sWhere = "";
-            sWhere = " and HUSEORGID = " + HOrgID;
+            String sWhere = " and HUSEORGID = " + HOrgID;
             ClsBaseSelect_InterFace.SetTextByDept(txtHDeptID, sWhere);
           
 
@@ -767,8 +761,7 @@ namespace BLL
                 return;
 
             }
-            String sWhere = "";
-            sWhere = " and HUSEORGID = " + HOrgID;
+            String sWhere = " and HUSEORGID = " + HOrgID;
             ClsBaseSelect_InterFace.SetTextByWarehouse(txtHWhID, sWhere);
             if (txtHWhID.Tag.ToString() == txtHSCWH.Tag.ToString())
             {
@@ -798,8 +791,7 @@ namespace BLL
                 return;
 
             }
-            String sWhere = "";
-            sWhere = " and HUSEORGID = " + HOrgID;
+            String sWhere = " and HUSEORGID = " + HOrgID;
             ClsBaseSelect_InterFace.SetTextByWarehouse(txtHSCWH, sWhere);
             if (txtHSCWH.Tag.ToString() == txtHWhID.Tag.ToString())
             {
@@ -829,8 +821,7 @@ namespace BLL
                 return;
 
             }
-            String sWhere = "";
-            sWhere = " and HUSEORGID = " + HOrgID;
+            String sWhere = " and HUSEORGID = " + HOrgID;
             ClsBaseSelect_InterFace.SetTextBySupplier(txtHSupID, sWhere);
 
         }
