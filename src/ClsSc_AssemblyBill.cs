@@ -27,10 +27,10 @@ namespace BLL
         public bool Get_Assembly_CPBarCode(string sCPCode,string HBillType, ref string sICMOBillNo, ref string sCPBarCode, ref long sCPMaterID, ref string sCPMaterName, ref string sBillNo, ref long sInterID, ref string sErrMsg)
         {
             ClsCN cn = new ClsCN();
-            ClsGy_BarCodeBill_View Cls = new ClsGy_BarCodeBill_View();
+            ClsGy_BarCodeBill_View oViewGy_BarCodeBill = new ClsGy_BarCodeBill_View();
             try
             {
-                if (Cls.GetInfoByNumber_View(sCPCode) == true)
+                if (oViewGy_BarCodeBill.GetInfoByNumber_View(sCPCode) == true)
                 {
                         // The stored procedure reports its outcome in the HBack column: "Modify"
                         // for an existing bill, "AddNew" for a new one, and any other value is an
@@ -96,10 +96,10 @@ namespace BLL
         public bool Get_Assembly_PJBarCode(string sPJCode, string sCPCode, long sInterID, string sBillNo, string sMaker, long HWorkerID, string HSNNumber, ref string sErrMsg)
         {
             ClsCN cn = new ClsCN();
-            ClsGy_BarCodeBill_View Cls = new ClsGy_BarCodeBill_View();
+            ClsGy_BarCodeBill_View oViewGy_BarCodeBill = new ClsGy_BarCodeBill_View();
             try
             {
-                if (Cls.GetInfoByNumber_View(sPJCode) == true)
+                if (oViewGy_BarCodeBill.GetInfoByNumber_View(sPJCode) == true)
                 {
                             // A part barcode matching the finished-product barcode is rejected
                             // before the database is called.

@@ -14,7 +14,7 @@ namespace BLL
         IDataReader Dr;
         System.Data.DataTable Dt;
         Hashtable t = new Hashtable();
-        IList<subRpt> array = null;
+        IList<subRpt> subRptList = null;
         subRpt _subRpt = null;
         int subRptIndex = 0;
         public class subRpt
@@ -48,7 +48,7 @@ namespace BLL
         {
             // Starts an empty sub-report queue for each main report, so entries from an earlier
             // report are not reused.
-            array = new List<subRpt>();
+            subRptList = new List<subRpt>();
             GRReport = Report;
             // The template path is built from the application base folder, so FileName "Sales"
             // loads report\Sales.grf from there.
@@ -86,7 +86,7 @@ namespace BLL
         public void SubReport(string Name, IDataReader Dr, Hashtable t)
         {
             subRpt oSubRpt = new subRpt(GRReport.ControlByName(Name).AsSubReport.Report, Dr, t);
-            array.Add(oSubRpt);
+            subRptList.Add(oSubRpt);
             oSubRpt.Report.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(rpt_FetchRecord);
             oSubRpt.Report.BeforePostRecord += new _IGridppReportEvents_BeforePostRecordEventHandler(rpt_BeforePostRecord);
         }
@@ -112,7 +112,7 @@ namespace BLL
         {
             // Each fetch takes the next queued sub-report in order; the index never resets here,
             // so a fetch past the last queued entry throws ArgumentOutOfRangeException.
-            _subRpt = array[subRptIndex];
+            _subRpt = subRptList[subRptIndex];
             BLL.Utility.FillRecordToReport(_subRpt.Report, _subRpt.Dr);
             subRptIndex++;
         }

@@ -622,29 +622,29 @@ namespace BLL
             password.ShowDialog();
         }
 
-        public int i=0;
-        public Boolean notNull = false;
+        public int iFindStart=0;
+        public Boolean bFound = false;
 
         private void cmdHGroup_Click(object sender, EventArgs e)
         {
 
-            String iString = txtHGroup.Text.Trim();
+            String sFind = txtHGroup.Text.Trim();
             String srcStr = "";
-            for (int j = i; j <= LbNo.Items.Count-1; j++)
+            for (int j = iFindStart; j <= LbNo.Items.Count-1; j++)
             {
                 srcStr = LbNo.Items[j].ToString();
-                if (srcStr.IndexOf(iString) != -1)
+                if (srcStr.IndexOf(sFind) != -1)
                 {
                     LbNo.SelectedIndex = j;
-                    i = j+1;
-                    notNull = true;
+                    iFindStart = j+1;
+                    bFound = true;
                     return;
                 }
             }
-            if (notNull)
+            if (bFound)
             {
-                i = 0;
-                notNull = false;
+                iFindStart = 0;
+                bFound = false;
                 cmdHGroup_Click(sender, e);
             }
             else
